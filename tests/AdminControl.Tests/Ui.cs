@@ -17,18 +17,22 @@ namespace AdminControl.Tests
     {
         public readonly List<string> Messages = new List<string>();
         private readonly Queue<string> answers;
-        private readonly Timer timer = new Timer();
+        private static Ui current;
+        private static Timer timer;
 
         public Ui(params string[] buttons)
         {
             answers = new Queue<string>(buttons);
+            current = this;
+            if (timer != null) return;
+            timer = new Timer();
             timer.Interval = 50;
             timer.Tick += delegate
             {
                 CYMessageBox box = Application.OpenForms.OfType<CYMessageBox>().FirstOrDefault(f => f.Visible);
                 if (box == null) return;
-                Messages.Add(box.Controls.OfType<Label>().First().Text);
-                string answer = answers.Count > 0 ? answers.Dequeue() : "OK";
+                current.Messages.Add(box.Controls.OfType<Label>().First().Text);
+                string answer = current.answers.Count > 0 ? current.answers.Dequeue() : "OK";
                 box.Controls.OfType<Button>().First(b => b.Text == answer).PerformClick();
             };
             timer.Start();
