@@ -49,9 +49,8 @@ namespace AdminControl
 				msg = System.DateTime.Now.ToShortDateString() + " " 
 					+ System.DateTime.Now.ToShortTimeString() + " " + msg;
 				StreamWriter sw = File.AppendText(LOG_FILE);
-				// No newline is added, so callers must end each message themselves or entries run
-				// together.
-				sw.Write(msg);
+				// Each entry is written as a line of its own.
+				sw.WriteLine(msg);
 				sw.Close();
 			}
 			catch (Exception) {
