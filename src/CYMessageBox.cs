@@ -83,6 +83,8 @@ namespace AdminControl
             Pen _pen = new Pen(Color.FromArgb(63, 119, 143), 1.0f);
             e.Graphics.FillRectangle(LGB, rect);
             e.Graphics.DrawRectangle(_pen, new Rectangle(0, 0, 349, 119));
+            LGB.Dispose();
+            _pen.Dispose();
         }
     }
 }

@@ -42,9 +42,10 @@ namespace AdminControl
 
         private void CloseConnection()
         {
+            TcpClient tcp = null;
             try
             {
-                TcpClient tcp = (TcpClient)hashConnection[clientNumber];
+                tcp = (TcpClient)hashConnection[clientNumber];
                 NetworkStream sendStream = tcp.GetStream();
                 byte[] buffered = Encoding.ASCII.GetBytes("quit");
                 sendStream.Write(buffered, 0, buffered.Length);
@@ -52,6 +53,10 @@ namespace AdminControl
                 tcp.Close();
             }
             catch (Exception) { }
+            finally
+            {
+                if (tcp != null) tcp.Close();
+            }
         }
         public ConfirmClose()
         {
@@ -184,6 +189,9 @@ namespace AdminControl
             graph.FillRectangle(LGB, rect);
             graph.FillRectangle(LGB2, rect2);
             graph.DrawRectangle(_pen, rect3);
+            LGB.Dispose();
+            LGB2.Dispose();
+            _pen.Dispose();
 
         } 
         #endregion

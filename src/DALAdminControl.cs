@@ -302,7 +302,7 @@ namespace AdminControl {
 
             }
             catch (Exception ex) { CYMessageBox.Show("ระบบไม่สามารถเชื่อมต่อกับฐานข้อมูลได้", "ข้อผิดพลาด", CYMessageBox.CYButtons.OK); LogUtil.Log(ex.Message + "[File-DALAdminControl, " + "Line-221]"); }
-            finally { }
+            finally { objConnection.Close(); }
         }
 
         /* แทรก event ไว้ให้ rule manage */

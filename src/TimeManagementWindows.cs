@@ -231,7 +231,10 @@ namespace AdminControl
                 }
                 catch (Exception ex)
                 {
+                    // Without the carried balance the new row would wipe it, so nothing is written.
                     LogUtil.Log(ex.Message + "[File-TimeManagementWindows, Line-210]");
+                    CYMessageBox.Show("ระบบไม่สามารถเชื่อมต่อกับฐานข้อมูลได้", "ข้อผิดพลาด", CYMessageBox.CYButtons.OK);
+                    return;
                 }
                 finally
                 {
@@ -262,12 +265,17 @@ namespace AdminControl
                 int txtMinuteValue = 0;
                 try
                 {
-                    // An empty or non-numeric box throws here and the caught exception leaves that
-                    // part at 0. This lets staff fill in only hours or only minutes.
+                    // An empty box throws here and the caught exception leaves that part at 0. This
+                    // lets staff fill in only hours or only minutes. Non-numeric text stops the sale.
                     txtHourValue = System.Int32.Parse(this.txtHour.Text) * 60;
                 }
                 catch (Exception)
                 {
+                    if (!string.IsNullOrEmpty(this.txtHour.Text))
+                    {
+                        CYMessageBox.Show("กรุณากรอกข้อมูลที่เป็นตัวเลขเท่านั้น", "ข้อผิดพลาด", CYMessageBox.CYButtons.OK);
+                        return;
+                    }
                 }
 
                 try
@@ -276,6 +284,11 @@ namespace AdminControl
                 }
                 catch (Exception)
                 {
+                    if (!string.IsNullOrEmpty(this.txtMinute.Text))
+                    {
+                        CYMessageBox.Show("กรุณากรอกข้อมูลที่เป็นตัวเลขเท่านั้น", "ข้อผิดพลาด", CYMessageBox.CYButtons.OK);
+                        return;
+                    }
                 }
 
                 BuyTimes += txtHourValue + txtMinuteValue;
@@ -351,6 +364,10 @@ namespace AdminControl
             {
                 CYMessageBox.Show("ระบบไม่สามารถเชื่อมต่อกับฐานข้อมูลได้", "ข้อผิดพลาด", CYMessageBox.CYButtons.OK);
                 LogUtil.Log(ex.Message + "[File-TimeManagementWindows, Line-308]");
+            }
+            finally
+            {
+                conn.Close();
             }
 
         }
@@ -434,6 +451,7 @@ namespace AdminControl
                     }
                     catch (Exception ex)
                     {
+                        isUser = false;
                         LogUtil.Log(ex.Message + "[File-TimeManagementWindows, Line-374]");
                     }
                     finally
@@ -506,8 +524,9 @@ namespace AdminControl
                                 try
                                 {
                                     // Declining moves the member to group "1" and sets EXPDATE to
-                                    // DateTime.MaxValue. Group "1" is never checked for expiry
-                                    // here, and ShowDetail shows no expiry date for group "1".
+                                    // the latest date SQL Server's datetime holds. Group "1" is never
+                                    // checked for expiry here, and ShowDetail shows no expiry date
+                                    // for group "1".
                                     sql = "UPDATE MEMBER SET MEMBERGROUP = @MEMBERGROUP, TXDATE = @TXDATE, EXPDATE = @EXPDATE WHERE ID = @ID";
                                     conn = new SqlConnection(connectionString);
                                     cmd = new SqlCommand(sql, conn);
@@ -515,7 +534,7 @@ namespace AdminControl
                                     // @MEMBERGROUP in the statement.
                                     cmd.Parameters.Add("MEMBERGROUP", SqlDbType.VarChar).Value = "1";
                                     cmd.Parameters.Add("@TXDATE", SqlDbType.DateTime).Value = DateTime.Now;
-                                    cmd.Parameters.Add("@EXPDATE", SqlDbType.DateTime).Value = DateTime.MaxValue;
+                                    cmd.Parameters.Add("@EXPDATE", SqlDbType.DateTime).Value = System.Data.SqlTypes.SqlDateTime.MaxValue.Value;
                                     cmd.Parameters.Add("@ID", SqlDbType.Int).Value = id;
                                     conn.Open();
                                     int success = cmd.ExecuteNonQuery();
@@ -1063,6 +1082,9 @@ namespace AdminControl
             g.FillRectangle(lbrush2, rect2);
             g.FillRectangle(lbrush, rect);
             g.DrawRectangle(p, rect1);
+            lbrush.Dispose();
+            lbrush2.Dispose();
+            p.Dispose();
         }
     }
 }

@@ -48,7 +48,7 @@ namespace AdminControl.Tests
         }
 
         // A member of group 2 whose membership runs until expires, with balance rows as given.
-        private static TimeManagementWindows Search(int id, string group, DateTime expires, Ui ui, params string[] balances)
+        private static TimeManagementWindows Search(int id, string group, object expires, Ui ui, params string[] balances)
         {
             Db.Row("INSERT INTO MEMBER (ID, USERID, USERNAME, PASSWORD, ISACTIVE, FIRSTNAME, LASTNAME, EXPDATE, MEMBERGROUP) VALUES (@p0, @p0, @p1, 'pw', 'Y', @p2, @p3, @p4, @p5)",
                 id, "member" + id, "ชื่อ" + id, "สกุล" + id, expires, group);
@@ -109,6 +109,13 @@ namespace AdminControl.Tests
             Ui.Click(form, "btnSearch");
             Assert.Equal(new[] { "กรุณากรอกรหัสสมาชิก", "ไม่พบข้อมูลของสมาชิกที่ค้นหา" }, ui.Messages);
             Assert.Equal("", Ui.Find<TextBox>(form, "txtUserName").Text);
+            Assert.Equal(height, form.Height);
+            form.Close();
+
+            // A member row that cannot be read (no expiry date) stops the search as a failed lookup does.
+            Ui answers = new Ui("Yes");
+            form = Search(22, "2", DBNull.Value, answers);
+            Assert.Empty(answers.Messages);
             Assert.Equal(height, form.Height);
             form.Close();
         }
@@ -188,6 +195,13 @@ namespace AdminControl.Tests
             Ui.Type(form, "txtMinute", "");
             Ui.Click(form, "btnSubmit");
             Assert.Equal(new[] { "กรุณาตรวจสอบข้อมูลที่กรอกอีกครั้ง" }, ui.Messages);
+            Assert.Equal(4, (int)Db.Row("SELECT COUNT(*) FROM REGISTIMES WHERE USERID = 50")[0]);
+
+            // When the balance cannot be read (the member's group has no MASMEMBERGROUP row), nothing is written.
+            Db.Row("UPDATE MEMBER SET MEMBERGROUP = '9' WHERE ID = 50");
+            rules.SelectedValue = "1";
+            Ui.Click(form, "btnSubmit");
+            Assert.Equal(new[] { "กรุณาตรวจสอบข้อมูลที่กรอกอีกครั้ง", "ระบบไม่สามารถเชื่อมต่อกับฐานข้อมูลได้" }, ui.Messages);
             Assert.Equal(4, (int)Db.Row("SELECT COUNT(*) FROM REGISTIMES WHERE USERID = 50")[0]);
             form.Close();
         }
